@@ -1,32 +1,30 @@
-/* rsp_ffmpeg_frontend: the converter's native code: ffmpeg runs, settings, path and codec names */
+/* The converter's own native code */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 
-int Convert(const char *ffmpeg_path, const char *input_file, const char *output_file, const char *output_format, const char *video_bitrate, const char *audio_bitrate, const char *video_codecz, const char *audio_codecz, const char *sample_rate, const char *channels, const char *frame_rate, const char *aspect_ratio, const char *frame_size, const char *additional, int enable_video, int enable_audio)
+int Convert(char *ffmpeg_path, char *input_file, char *output_file, char *output_format, char *video_bitrate, char *audio_bitrate, char *video_codecz, char *audio_codecz, char *sample_rate, char *channels, char *frame_rate, char *aspect_ratio, char *frame_size, char *additional, int enable_video, int enable_audio)
 {
-	const char *name[] = {"-f", "-b:v", "-b:a", "-vcodec", "-acodec", "-ar", "-ac", "-r", "-aspect", "-s"};
-	const char *value[] = {output_format, video_bitrate, audio_bitrate, video_codecz, audio_codecz, sample_rate, channels, frame_rate, aspect_ratio, frame_size};
-	char command[16384];
-	int i;
-	sprintf(command, "\"%s\" -y -i \"%s\"%s%s", ffmpeg_path, input_file, enable_video ? "" : " -vn", enable_audio ? "" : " -an");
-	for (i = 0; i < 10; i++)
-		if (*value[i])
-			sprintf(command + strlen(command), " %s %s", name[i], value[i]);
-	sprintf(command + strlen(command), " %s \"%s\"", additional, output_file);
+	char *option[] = {"-f", output_format, "-b:v", video_bitrate, "-b:a", audio_bitrate, "-vcodec", video_codecz, "-acodec", audio_codecz, "-ar", sample_rate, "-ac", channels, "-r", frame_rate, "-aspect", aspect_ratio, "-s", frame_size};
+	char command[16384], *end = command;
+	end += sprintf(end, "\"%s\" -y -i \"%s\"%s%s", ffmpeg_path, input_file, enable_video ? "" : " -vn", enable_audio ? "" : " -an");
+	for (int i = 0; i < 20; i += 2)
+		if (*option[i + 1])
+			end += sprintf(end, " %s %s", option[i], option[i + 1]);
+	sprintf(end, " %s \"%s\"", additional, output_file);
 	return system(command);
 }
 
-static FILE *settings(const char *mode)
+static FILE *settings(char *mode)
 {
 	char path[4096];
-	snprintf(path, sizeof path, "%s/.rsp_ffmpeg_frontend", getenv("HOME"));
+	sprintf(path, "%s/.rsp_ffmpeg_frontend", getenv("HOME"));
 	return fopen(path, mode);
 }
 
-int SaveSettings(const char *key, const char *data)
+int SaveSettings(char *key, char *data)
 {
 	FILE *f = settings("a");
 	if (!f)
@@ -35,34 +33,30 @@ int SaveSettings(const char *key, const char *data)
 	return fclose(f);
 }
 
-int GetSettings(const char *key, char *data, const char *defaulT)
+int GetSettings(char *key, char *data, char *defaulT)
 {
 	char line[4096];
-	size_t n = strlen(key);
+	int n = strlen(key);
 	FILE *f = settings("r");
 	strcpy(data, defaulT);
 	while (f && fgets(line, sizeof line, f))
-		if (!strncmp(line, key, n) && line[n] == '=') {
-			line[strcspn(line, "\n")] = 0;
-			strcpy(data, line + n + 1);
-		}
+		if (!strncmp(line, key, n) && line[n] == '=')
+			sprintf(data, "%.*s", (int)strcspn(line + n + 1, "\n"), line + n + 1);
 	if (f)
 		fclose(f);
 	return 0;
 }
 
-int GetPathName(const char *data, char *outpath)
+int GetPathName(char *data, char *outpath)
 {
-	size_t i, n = 0;
-	for (i = 0; data[i]; i++)
-		if (data[i] == '/' || data[i] == '\\')
-			n = i + 1;
-	memcpy(outpath, data, n);
-	outpath[n] = 0;
+	int n = strlen(data);
+	while (n && !strchr("/\\", data[n - 1]))
+		n--;
+	sprintf(outpath, "%.*s", n, data);
 	return 0;
 }
 
-int StripCodec(const char *data, char *codec)
+int StripCodec(char *data, char *codec)
 {
 	*codec = 0;
 	sscanf(data, "%s", codec);
@@ -72,7 +66,7 @@ int StripCodec(const char *data, char *codec)
 int ControlName(char *data)
 {
 	Dl_info info;
-	dladdr((void *)ControlName, &info);
+	dladdr(ControlName, &info);
 	strcpy(data, basename(info.dli_fname));
 	return 0;
 }

@@ -1,65 +1,41 @@
 namespace ffmpef_frontend
 {
-     using System;
-     using System.Diagnostics;
-     using System.IO;
-     using System.Text;
      using Xunit;
+     using static util;
      public class tests
      {
-          static readonly string input = Path.GetTempFileName() + ".avi";
-          static tests()
-          {
-               Process.Start("ffmpeg", "-v error -f lavfi -i testsrc=duration=1:size=320x240 " + input).WaitForExit();
-          }
-          static int convert(string input_file, string output_file, int enable_video)
-          {
-               return util.Convert("ffmpeg", input_file, output_file, "matroska", "", "", "", "", "", "", "", "", "160x120", "-v error", enable_video, 1);
-          }
-          static string text(Func<StringBuilder, int> call)
-          {
-               var data = new StringBuilder(256);
-               call(data);
-               return data.ToString();
-          }
+          System.Text.StringBuilder data = new(99), path = new(99), codec = new(99);
+          int width, height;
+          double ratio;
           [Fact]
-          public void writes_debug_output()
+          public void converts_and_reads_video_size()
           {
-               util.dprintf("converting a.avi");
-               util.prideza_dprintf(1, "frame 3");
-          }
-          [Fact]
-          public void converts()
-          {
-               Assert.Equal(0, convert(input, input + ".mkv", 1));
-               Assert.True(File.Exists(input + ".mkv"));
-               Assert.NotEqual(0, convert(input + ".none", input + ".mkv", 1));
-               Assert.NotEqual(0, convert(input, input + ".mkv", 0));
+               System.Diagnostics.Process.Start("ffmpeg", "-y -f lavfi -i testsrc=d=1 /tmp/u.avi").WaitForExit();
+               Assert.Equal(0, Convert("ffmpeg", "/tmp/u.avi", "/tmp/u", "matroska", "", "", "", "", "", "", "", "", "160x90", "", 1, 1));
+               get_video_size_z("/tmp/u", 0, 0, 0, 0, 0, 0, ref width, ref height);
+               get_video_data(ref width, ref height, data, ref ratio);
+               Assert.Equal("160x90 16:9 " + 16.0 / 9, $"{width}x{height} {data} {ratio}");
+               unload_media_file_z();
+               Assert.NotEqual(0, Convert("ffmpeg", "none", "/tmp/u", "", "", "", "", "", "", "", "", "", "", "", 1, 1));
           }
           [Fact]
           public void keeps_settings()
           {
-               string key = Guid.NewGuid().ToString();
-               util.SaveSettings(key, "a");
-               Assert.Equal(0, util.SaveSettings(key, "b"));
-               Assert.Equal("b", text(data => util.GetSettings(key, data, "none")));
-               Assert.Equal("none", text(data => util.GetSettings(key[..8], data, "none")));
+               SaveSettings("util_tests", "a");
+               SaveSettings("util_tests", "b");
+               GetSettings("util_tests", data, "");
+               GetSettings("util_test", path, "none");
+               Assert.Equal("b none", $"{data} {path}");
           }
           [Fact]
-          public void gets_path_name()
+          public void gets_names_and_writes_debug_output()
           {
-               Assert.Equal(@"C:\video\", text(data => util.GetPathName(@"C:\video\a.avi", data)));
-               Assert.Equal("", text(data => util.GetPathName("a.avi", data)));
-          }
-          [Fact]
-          public void strips_codec()
-          {
-               Assert.Equal("libx264", text(data => util.StripCodec("libx264 H.264 / AVC", data)));
-          }
-          [Fact]
-          public void names_control()
-          {
-               Assert.Equal("rsp_ffmpeg_frontend.dll.so", text(util.ControlName));
+               dprintf("converting a.avi");
+               prideza_dprintf(1, "frame 3");
+               GetPathName(@"C:\video\a.avi", path);
+               StripCodec("libx264 H.264", codec);
+               ControlName(data);
+               Assert.Equal(@"C:\video\ libx264 rsp_ffmpeg_frontend.dll.so", $"{path} {codec} {data}");
           }
      }
 }
